@@ -51,6 +51,7 @@ namespace PatchDownloader
       // 
       // bDownload
       // 
+      this.bDownload.Enabled = false;
       this.bDownload.Location = new System.Drawing.Point(316, 64);
       this.bDownload.Name = "bDownload";
       this.bDownload.Size = new System.Drawing.Size(75, 23);
@@ -65,6 +66,7 @@ namespace PatchDownloader
       this.tbDownloadDirectory.Name = "tbDownloadDirectory";
       this.tbDownloadDirectory.Size = new System.Drawing.Size(379, 20);
       this.tbDownloadDirectory.TabIndex = 2;
+      this.tbDownloadDirectory.Click += new System.EventHandler(this.tbDownloadDirectory_Click);
       // 
       // tbMinVersion
       // 

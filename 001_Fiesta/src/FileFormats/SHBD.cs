@@ -76,7 +76,7 @@ namespace Fiesta.FileFormats
 
         public SHBD Import(Image image, ImageFormat imageFormat, bool generateHeader = true)
         {
-            SHBD shbd = new SHBD();
+            SHBD shbd = this;
             using (MemoryStream imageStream = new MemoryStream())
             {
                 image.Save(imageStream, imageFormat);

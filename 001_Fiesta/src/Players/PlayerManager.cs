@@ -88,7 +88,7 @@ namespace Fiesta.Players
                 _packetHandler.Dispose();
                 _listener.Dispose();
 
-                foreach (Client client in _playerConnections)
+                foreach (Client client in _playerConnections.ToArray())
                 {
                     client.Dispose();
                 }

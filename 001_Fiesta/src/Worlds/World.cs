@@ -1,4 +1,4 @@
-using Fiesta.Config.ServerInfo;
+using static Fiesta.Config.ServerInfo;
 
 namespace Fiesta.Worlds
 {

@@ -1,4 +1,4 @@
-using Fiesta.Config.ServerInfo;
+using static Fiesta.Config.ServerInfo;
 using Fiesta.Networking;
 using Fiesta.Networking.Packets;
 using Fiesta.Worlds.Networking;
@@ -92,7 +92,7 @@ namespace Fiesta.Worlds
                 _packetHandler.Dispose();
                 _listener.Dispose();
 
-                foreach (Client player in _worldConnections)
+                foreach (Client player in _worldConnections.ToArray())
                 {
                     player.Dispose();
                 }

@@ -1,6 +1,6 @@
 using Villain.Networking.Packets;
 using Fiesta.Worlds.Networking;
-using Fiesta.Game.Networking;
+using PacketTypes = Fiesta.Game.Networking.PacketTypes;
 using Fiesta.Networking.Packets;
 using Login.WorldsTW.Networking.Packets.Misc.Out;
 using Fiesta.Worlds;
@@ -10,7 +10,7 @@ namespace Login.WorldsTW.Networking.Packets.Misc.In
 {
   public static class HeartbeatRequest
   {
-    [PacketHandler("World", PacketTypes.MISC, 4)]
+    [PacketHandler("World", PacketTypes.MISC.HEARTBEAT_REQ)]
     public static void Handle(WorldConnection client, InPacket packet)
     {
 

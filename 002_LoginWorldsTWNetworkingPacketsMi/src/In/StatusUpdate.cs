@@ -6,7 +6,7 @@ namespace Login.WorldsTW.Networking.Packets.Misc.In
 {
   public static class StatusUpdate
   {
-    [PacketHandler("World", 0x0101)]
+    [PacketHandler("World", (ushort)0x0101)]
     public static void Handle(WorldConnection client, InPacket packet)
     {
       if (client.World != null)

@@ -92,9 +92,8 @@ namespace Villain.Networking
             }
             else
             {
-                // Copied out of _buffer because Packet wraps the array it is given without
-                // copying, and the next read reuses _buffer. Without the copy, a held packet would
-                // have its bytes overwritten.
+                // Copied out of _buffer, which the next read reuses, as many bytes as were
+                // received.
                 var data = new byte[bytesReceived];
                 Array.Copy(_buffer, data, data.Length);
 

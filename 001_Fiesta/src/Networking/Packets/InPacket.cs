@@ -28,12 +28,12 @@ namespace Fiesta.Networking.Packets
         {
             byte[] remainder = base.AppendMissingData(data);
 
-            // If the length was still unread, it is parsed now. The call then repeats on the same
-            // chunk with the updated MissingDataLength.
-            if (!_hasReadLength)
+            // Once the missing length bytes are in, the length is parsed now. The rest of the chunk
+            // then goes to the body with the updated MissingDataLength.
+            if (!_hasReadLength && MissingDataLength == 0)
             {
                 ReadLength();
-                remainder = AppendMissingData(data);//this specifically with data, because we want to keep the data we missed
+                remainder = AppendMissingData(remainder);
             }
 
             return remainder;
@@ -49,18 +49,9 @@ namespace Fiesta.Networking.Packets
             {
                 ushort length;
 
-                //There is missing data, so we know the length
-                if(MissingDataLength > 0)
+                //The zero byte was read before the two length bytes arrived, so they follow it now
+                if(_memoryStream.Position > 0)
                 {
-                    //There is STILL missing data, somehow TCP decided to split our 2 length bytes into two seperate packets
-                    if (_memoryStream.Length - _memoryStream.Position < MissingDataLength)
-                    {
-                        //We save that we need 1 more byte
-                        MissingDataLength = MissingDataLength - (_memoryStream.Length - _memoryStream.Position);
-
-                        return;
-                    }
-
                     length = BinaryReader.ReadUInt16();
 
                     _hasReadLength = true;
@@ -89,9 +80,9 @@ namespace Fiesta.Networking.Packets
                 }
 
                 //Whole packet has not been received, so we need to cache till the rest arrived
-                if(_memoryStream.Length < length)
+                if(_memoryStream.Length - _memoryStream.Position < length)
                 {
-                    MissingDataLength = length - _memoryStream.Length;
+                    MissingDataLength = length - (_memoryStream.Length - _memoryStream.Position);
                 }
                 else
                 {

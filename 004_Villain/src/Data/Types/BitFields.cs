@@ -61,9 +61,9 @@ namespace Villain.Data.Types
             var h = ulong.MaxValue;
             ulong l = 0;
 
-            // At position 0 the shift is by 64, which C# masks to 0, so h stays all ones instead
-            // of becoming zero.
-            h <<= 64 - _position;
+            // At position 0 no bits lie above the field; shifting by 64 would wrap to 0 and keep
+            // h all ones, so h is set to zero instead.
+            h = _position == 0 ? 0 : h << (64 - _position);
 
             // When the field reaches bit 0 no low bits remain, and shifting by 64 would again wrap
             // to 0, so l is left zero.

@@ -81,6 +81,10 @@ namespace Villain.Networking.Packets
 
         void Accept(IAsyncResult asyncResult)
         {
+            // Dispose completes the pending accept on a closed socket, which has nothing to fetch.
+            if (!_isListening)
+                return;
+
             // Fetch the socket
             var handler = _socket.EndAccept(asyncResult);
             // The next accept is queued before OnConnect runs, so a slow handler does not hold up

@@ -41,8 +41,10 @@ namespace Villain.Networking.Packets
         /// <param name="data">The data used to generate the packet.</param>
         public Packet(byte[] data)
         {
-            // MemoryStream wraps the array without copying and cannot grow past its length.
-            _memoryStream = new MemoryStream(data);
+            // The bytes are copied into a stream that can grow, so AppendMissingData can add the rest.
+            _memoryStream = new MemoryStream();
+            _memoryStream.Write(data, 0, data.Length);
+            _memoryStream.Position = 0;
             BinaryReader = new BinaryReader(_memoryStream);
         }
 
@@ -69,6 +71,9 @@ namespace Villain.Networking.Packets
         public virtual byte[] AppendMissingData(byte[] data)
         {
             byte[] extraData;
+            // The bytes go after the end, and the reader keeps its place.
+            long position = _memoryStream.Position;
+            _memoryStream.Position = _memoryStream.Length;
             // Takes exactly the missing bytes and returns the rest. For example, with 3 missing
             // and 5 given, 3 are written, 2 are returned and MissingDataLength becomes 0. With 10
             // missing and 4 given, all 4 are written, an empty array is returned and 6 remain.
@@ -101,6 +106,7 @@ namespace Villain.Networking.Packets
                 MissingDataLength -= data.Length;
             }
 
+            _memoryStream.Position = position;
             return extraData;
         }
 
@@ -151,6 +157,7 @@ namespace Villain.Networking.Packets
                 Buffer.BlockCopy(newPacketData, 0, newData, 0, length + packetHeaderLength);
 
                 _memoryStream = new MemoryStream(newData);
+                BinaryReader = new BinaryReader(_memoryStream);
             }
         }
 

@@ -10,7 +10,7 @@ namespace Fiesta.Databases.World.StoredProcedures
     /// </summary>
     public class p_Char_Create
     {
-        private int CharNo;
+        public int CharNo;
 
         public p_Char_Create(int userNo, byte createWorld, byte adminLevel, byte slotNo, string id, byte race,
             byte pClass, byte gender, byte hairType, byte hairColor, byte faceShape)

@@ -1,4 +1,4 @@
-using Fiesta.Game.Networking;
+using PacketTypes = Fiesta.Game.Networking.PacketTypes;
 using Fiesta.Networking.Packets;
 
 namespace Fiesta.Players.Networking.Packets.Misc.Out
