@@ -46,8 +46,8 @@ namespace Tests
             byte[] extended = Peer.Frame(0x0C06, Body(300));
             byte[] large = Peer.Frame(0x0C07, Body(2000));
 
-            Assert.Equal(new[] { Tuple.Create((ushort)0x0C05, small) }, Deliver(small.Take(5).ToArray(), small.Skip(5).ToArray()));
-            Assert.Equal(new[] { Tuple.Create((ushort)0x0C06, extended) }, Deliver(extended.Take(1).ToArray(), extended.Skip(1).ToArray()));
+            Assert.Equal(new[] { Tuple.Create((ushort)0x0C05, small) }, Deliver(small.Take(small.Length - 1).ToArray(), small.Skip(small.Length - 1).ToArray()));
+            Assert.Equal(new[] { Tuple.Create((ushort)0x0C06, extended) }, Deliver(extended.Take(1).ToArray(), extended.Skip(1).Take(1).ToArray(), extended.Skip(2).ToArray()));
             Assert.Equal(new[] { Tuple.Create((ushort)0x0C07, large) }, Deliver(large));
             Assert.Equal(new[] { Tuple.Create((ushort)0x0C05, small), Tuple.Create((ushort)0x0C06, extended) }, Deliver(small.Concat(extended).ToArray()));
         }
