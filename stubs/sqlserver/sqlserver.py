@@ -177,11 +177,7 @@ class Handler(socketserver.BaseRequestHandler):
         return data
 
     def send(self, data):
-        size = 4096 - 8
-        chunks = [data[i:i + size] for i in range(0, len(data), size)] or [b'']
-        for i, chunk in enumerate(chunks):
-            status = 1 if i == len(chunks) - 1 else 0
-            self.request.sendall(struct.pack('>BBHHBB', 0x04, status, len(chunk) + 8, 0, i + 1, 0) + chunk)
+        self.request.sendall(struct.pack('>BBHHBB', 0x04, 1, len(data) + 8, 0, 1, 0) + data)
 
     def handle(self):
         database = 'master'
@@ -201,12 +197,8 @@ class Handler(socketserver.BaseRequestHandler):
                 database = data[ib_db:ib_db + 2 * cch_db].decode('utf-16-le') or database
                 ib_sspi, cb_sspi = struct.unpack_from('<HH', data, 78)
                 token = data[ib_sspi:ib_sspi + cb_sspi]
-                start = token.find(b'NTLMSSP\0')
-                if start < 0:
-                    self.send(login_ack(database))
-                else:
-                    challenge = spnego_response(ntlm_challenge(token[start:]))
-                    self.send(b'\xED' + struct.pack('<H', len(challenge)) + challenge)
+                challenge = spnego_response(ntlm_challenge(token[token.find(b'NTLMSSP\0'):]))
+                self.send(b'\xED' + struct.pack('<H', len(challenge)) + challenge)
             elif kind == 0x11:  # SSPI: the NTLM AUTHENTICATE, accepted without checking
                 self.send(login_ack(database))
             elif kind == 0x03:  # RPC
