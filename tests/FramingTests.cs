@@ -26,6 +26,7 @@ namespace Tests
             {
                 var connection = new WorldConnection(listener.AcceptSocket());
                 connection.OnRecieve = packet => received.Add(Tuple.Create(packet.Type, ((MemoryStream)packet.BinaryReader.BaseStream).ToArray()));
+                connection.BeginRecieve();
                 foreach (byte[] write in writes)
                 {
                     peer.GetStream().Write(write, 0, write.Length);

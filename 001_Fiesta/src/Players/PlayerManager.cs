@@ -116,6 +116,7 @@ namespace Fiesta.Players
             // state, so both ends start at the same key offset. The cast relies on the
             // XorEncryption set in the Client constructor.
             playerConnection.Send(new Players.Networking.Packets.Misc.Out.EncryptionInitialization(((Fiesta.Networking.Encryption.XorEncryption)playerConnection.Encryption).xorPosition));
+            playerConnection.BeginRecieve();
 
             return;
         }

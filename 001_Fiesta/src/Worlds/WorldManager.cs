@@ -118,6 +118,7 @@ namespace Fiesta.Worlds
             
             _worldConnections.Add(worldConnection);
             Console.WriteLine("World connected");
+            worldConnection.BeginRecieve();
 
             return;
         }

@@ -29,9 +29,6 @@ namespace Villain.Networking
         {
             _socket = socket;
             RemoteIPEndPoint = (IPEndPoint)socket.RemoteEndPoint;
-
-            // Start recieving packets
-            BeginRecieve();
         }
 
         /// <summary>
@@ -64,7 +61,11 @@ namespace Villain.Networking
             }
         }
 
-        void BeginRecieve()
+        /// <summary>
+        /// Start recieving packets. Call it once the subclass and OnRecieve are set up, or the
+        /// first bytes may reach a half-built client.
+        /// </summary>
+        public void BeginRecieve()
         {
             if (!IsConnected)
                 return;
