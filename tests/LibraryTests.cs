@@ -97,35 +97,36 @@ namespace Tests
         [Fact]
         public void ShbdLoadsSavesExportsAndImports()
         {
-            byte[] content = new byte[4 * 32];
+            byte[] content = new byte[2 * 16];
             new Random(1).NextBytes(content);
             string file = Path.GetTempFileName();
-            File.WriteAllBytes(file, BitConverter.GetBytes(4).Concat(BitConverter.GetBytes(32)).Concat(content).ToArray());
+            File.WriteAllBytes(file, BitConverter.GetBytes(2).Concat(BitConverter.GetBytes(16)).Concat(content).ToArray());
 
             SHBD shbd = SHBD.Load(file);
             Assert.Equal(content, shbd.content);
             shbd.Save(file, true);
             Assert.Equal(content, SHBD.Load(file).content);
+            Assert.Equal(content, SHBD.Load(content, readHeader: false).content);
 
             using (Bitmap bitmap = shbd.Export())
             {
-                Assert.Equal(new[] { 32, 32 }, new[] { bitmap.Width, bitmap.Height });
+                Assert.Equal(new[] { 16, 16 }, new[] { bitmap.Width, bitmap.Height });
                 Assert.Equal(PixelFormat.Format1bppIndexed, bitmap.PixelFormat);
-                for (int y = 0; y < 32; y++)
+                for (int y = 0; y < 16; y++)
                 {
-                    for (int x = 0; x < 32; x++)
+                    for (int x = 0; x < 16; x++)
                     {
-                        bool set = (content[y * 4 + x / 8] & (0x80 >> (x % 8))) != 0;
+                        bool set = (content[y * 2 + x / 8] & (0x80 >> (x % 8))) != 0;
                         Assert.Equal(set, bitmap.GetPixel(x, y).GetBrightness() > 0.5f);
                     }
                 }
-
-                SHBD imported = new SHBD().Import(bitmap, ImageFormat.Bmp);
-                var saved = new MemoryStream();
-                bitmap.Save(saved, ImageFormat.Bmp);
-                Assert.Equal(new[] { 32, 256 }, new[] { imported.xSize, imported.ySize });
-                Assert.Equal(saved.ToArray(), imported.content);
             }
+
+            string image = Path.GetTempFileName();
+            shbd.Export(image, ImageFormat.Bmp);
+            SHBD imported = new SHBD().Import(image, ImageFormat.Bmp);
+            Assert.Equal(new[] { 2, 16 }, new[] { imported.xSize, imported.ySize });
+            Assert.Equal(content, imported.content);
         }
 
         [Fact]

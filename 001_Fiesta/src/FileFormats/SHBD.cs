@@ -27,7 +27,7 @@ namespace Fiesta.FileFormats
             using (MemoryStream dataStream = new MemoryStream(data))
             using (BinaryReader reader = new BinaryReader(dataStream))
             {
-                // Without a header both sizes stay zero, so no content bytes are read.
+                // Without a header both sizes stay zero and the content is all of the data.
                 if (readHeader)
                 {
                     shbd.xSize = reader.ReadInt32();
@@ -35,7 +35,7 @@ namespace Fiesta.FileFormats
                 }
                 // The header gives the byte count as xSize times ySize. If the data is shorter,
                 // ReadBytes returns only what remains.
-                shbd.content = reader.ReadBytes(shbd.xSize * shbd.ySize);
+                shbd.content = reader.ReadBytes(readHeader ? shbd.xSize * shbd.ySize : data.Length);
             }
             shbd.Decompress();
             return shbd;
@@ -77,18 +77,28 @@ namespace Fiesta.FileFormats
         public SHBD Import(Image image, ImageFormat imageFormat, bool generateHeader = true)
         {
             SHBD shbd = this;
-            using (MemoryStream imageStream = new MemoryStream())
+            using (Bitmap bitmap = new Bitmap(image))
             {
-                image.Save(imageStream, imageFormat);
-                byte[] imageData = imageStream.ToArray();
                 if (generateHeader)
                 {
-                    xSize = image.Width;
-                    // Height is derived from width; for example, a width of 64 gives a ySize of
-                    // 512.
+                    xSize = image.Width/8;
+                    // Height is derived from width; for example, a width of 64 gives an xSize of
+                    // 8 and a ySize of 64.
                     ySize = xSize*8;
                 }
-                content = imageData;
+                // Each row holds xSize bytes, the leftmost pixel in a byte's high bit and a bright
+                // pixel a set bit, as Export lays them out.
+                content = new byte[xSize*ySize];
+                for (int y = 0; y < ySize; y++)
+                {
+                    for (int x = 0; x < xSize*8; x++)
+                    {
+                        if (bitmap.GetPixel(x, y).GetBrightness() > 0.5f)
+                        {
+                            content[y*xSize + x/8] |= (byte)(0x80 >> (x%8));
+                        }
+                    }
+                }
             }
             return shbd;
         }
@@ -100,12 +110,13 @@ namespace Fiesta.FileFormats
             // bytes of data.
             Bitmap bitmap = new Bitmap(xSize*8, xSize*8, pixelFormat);
             BitmapData bitmapData = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), ImageLockMode.ReadWrite, bitmap.PixelFormat);
-            // Stride pads each row to 4 bytes. For xSize 10, an 80x80 bitmap has a stride of 12
-            // and 960 bytes.
-            int byteCount = bitmapData.Stride * bitmapData.Height;
-            // The copy is capped at the shorter of content and the locked buffer, so neither is
-            // overrun.
-            Marshal.Copy(content, 0, bitmapData.Scan0, Math.Min(content.Length, byteCount));
+            // Stride pads each row to 4 bytes. For xSize 10, an 80x80 bitmap has a stride of 12,
+            // so each row of xSize bytes is copied to its own Stride offset.
+            // The copy stops at the end of content or of the locked buffer, so neither is overrun.
+            for (int y = 0; y < bitmapData.Height && y*xSize < content.Length; y++)
+            {
+                Marshal.Copy(content, y*xSize, bitmapData.Scan0 + y*bitmapData.Stride, Math.Min(xSize, content.Length - y*xSize));
+            }
             bitmap.UnlockBits(bitmapData);
             return bitmap;
         }
