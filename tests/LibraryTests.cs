@@ -155,6 +155,19 @@ namespace Tests
             Assert.Equal(0x3456, readBack.ReadUInt16());
             Assert.Equal(0x789ABCDEu, readBack.ReadUInt32());
             Assert.Equal(0xFF, readBack.ReadByte());
+
+            // Signed values keep their bits, whether loaded, read or written.
+            Assert.Equal(-2, new BitFields<sbyte>(-2).ReadSByte());
+            var signed = new BitFields<long>(-1L << 48 | 0x8001_8000_0000);
+            Assert.Equal(-1, signed.ReadInt16());
+            Assert.Equal(short.MinValue + 1, signed.ReadInt16());
+            Assert.Equal(int.MinValue, signed.ReadInt32());
+            Assert.Equal(long.MinValue, new BitFields<ulong>(1ul << 63).ReadInt64());
+            var negative = new BitFields<ulong>();
+            negative.Write((sbyte)-1);
+            negative.Write(-2);
+            value = (ulong)typeof(BitFields<ulong>).GetField("_value", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(negative);
+            Assert.Equal(0xFFFF_FFFF_FE00_0000ul, value);
         }
 
         [Fact]
@@ -175,7 +188,18 @@ namespace Tests
         public void ConnectionStringsNameTheServerAndTheCredentialsGiven()
         {
             Assert.Equal("Server=db; Database=app; Trusted_Connection=True;", SQLServer.GenerateConnectionString("db", "app"));
-            Assert.Equal("Server=db; Database=app; Trusted_Connection=True; User Id=u; Password=p;", SQLServer.GenerateConnectionString("db", "app", "u", "p"));
+            Assert.Equal("Server=db; Database=app; User Id=u; Password=p;", SQLServer.GenerateConnectionString("db", "app", "u", "p"));
+
+            // A string that SqlConnection refuses leaves nothing for the finalizer to close.
+            string script = TempFile("try { new Villain.Databases.SQLServer(\"not a connection string\"); } catch (System.ArgumentException) { }\n" +
+                "System.GC.Collect(); System.GC.WaitForPendingFinalizers(); System.Console.Write(\"collected\");");
+            var csharp = Process.Start(new ProcessStartInfo("csharp", $"-r:Villain.dll \"{script}\"")
+            {
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            Assert.Equal("collected", csharp.StandardOutput.ReadToEnd());
         }
 
         public static class DuplicateHandlers

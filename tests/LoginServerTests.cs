@@ -201,6 +201,12 @@ namespace Tests
         [Fact]
         public void AuthenticationAnswersAConfiguredOfflineWorldOnly()
         {
+            // Stop lets Load and Start run again, and each configured world is then held once.
+            WorldManager.Stop();
+            WorldManager.Load(Peer.ServerInfo.Worlds);
+            WorldManager.Start(Peer.ServerInfo.Login.Host, _worldsPort);
+            Assert.Equal(Peer.ServerInfo.Worlds.Count, WorldManager.Worlds.Count);
+
             using (var world = new Peer(_worldsPort))
             {
                 world.Send((ushort)MISC.HEARTBEAT_REQ, 1);

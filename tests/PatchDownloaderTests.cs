@@ -219,6 +219,12 @@ namespace Tests
 
                 _patchServer.Serve("fous/gdp/PatchHive.txt", "#PATCH\t1.0.14\tnewest.gdp\r\n");
                 Assert.Equal("Failed to download patches", window.Download());
+
+                // A listed patch that the server lacks, or a version that is no version, fails too.
+                _patchServer.Serve("fous/gdp/PatchHive.txt", "#ROOT\thttp://patches.test/files\r\n#PATCH\t1.0.14\tmissing.gdp\r\n");
+                Assert.Equal("Failed to download patches", window.Download());
+                _patchServer.Serve("fous/gdp/PatchHive.txt", "#ROOT\thttp://patches.test/files\r\n#PATCH\tnext\tnext.gdp\r\n");
+                Assert.Equal("Failed to download patches", window.Download());
             }
         }
 
@@ -271,9 +277,9 @@ namespace Tests
             using (var window = new Window(_patchServer))
             {
                 File.WriteAllBytes(Path.Combine(window.Folder, "500_1013.gdp"), Package(
+                    Tuple.Create(1L, "\\Skipped.txt", new byte[] { 6 }),
                     Tuple.Create(2L, "\\Fiesta.bin", new byte[] { 1, 2, 3 }),
-                    Tuple.Create(2L, "\\ressystem\\Item.shn", new byte[] { 4, 5 }),
-                    Tuple.Create(1L, "\\Skipped.txt", new byte[] { 6 })));
+                    Tuple.Create(2L, "\\ressystem\\Item.shn", new byte[] { 4, 5 })));
                 File.WriteAllText(Path.Combine(window.Folder, "broken.gdp"), "not a package");
                 window.ChooseFolder();
 
@@ -304,6 +310,11 @@ namespace Tests
                 Window.WaitFor(() => Directory.Exists(bins) && Directory.GetFiles(bins).Length > 0 ? bins : null);
                 Assert.Equal(new[] { "Fiesta.500_1013.bin" }, Directory.GetFiles(bins).Select(Path.GetFileName));
                 Assert.Equal("1013", File.ReadAllText(Path.Combine(bins, "Fiesta.500_1013.bin")));
+
+                // A second copy replaces the first.
+                File.WriteAllText(Path.Combine(window.Folder, "500_1013", "Fiesta.bin"), "1013 again");
+                window.Click("bCopyBins");
+                Window.WaitFor(() => File.ReadAllText(Path.Combine(bins, "Fiesta.500_1013.bin")) == "1013 again" ? bins : null);
             }
         }
 

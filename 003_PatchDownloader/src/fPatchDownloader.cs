@@ -43,6 +43,14 @@ namespace PatchDownloader
           this.pbDownloading.Value = doWorkEventArgs.ProgressPercentage;
         }
       };
+      // A patch list that can't be fetched or read ends the work with an error.
+      bw.RunWorkerCompleted += (doWorkSender, completedEventArgs) =>
+      {
+        if (completedEventArgs.Error != null)
+        {
+          this.lStatus.Text = "Failed to download patches";
+        }
+      };
       bw.RunWorkerAsync();
     }
 
@@ -162,7 +170,8 @@ namespace PatchDownloader
             }
             catch
             {
-              // don't do anything I guess
+              bw.ReportProgress(0, "Failed to download patches");
+              return;
             }
 
             // Example: idx 3 of 8 patches gives (3 / 8) * 100 = 37.5, reported as 37.
@@ -176,11 +185,13 @@ namespace PatchDownloader
 
     private void ChooseDownloadDirectory()
     {
-      FolderBrowserDialog folderDialog = new FolderBrowserDialog();
-      if (folderDialog.ShowDialog() == DialogResult.OK)
+      using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
       {
-        this.tbDownloadDirectory.Text = folderDialog.SelectedPath;
-        this.bDownload.Enabled = true;
+        if (folderDialog.ShowDialog() == DialogResult.OK)
+        {
+          this.tbDownloadDirectory.Text = folderDialog.SelectedPath;
+          this.bDownload.Enabled = true;
+        }
       }
     }
 
@@ -235,9 +246,11 @@ namespace PatchDownloader
             {
               Int64 sizeOfEntry = reader.ReadInt64();
 
-              // Only entries of type 2 are recorded and extracted.
+              // Only entries of type 2 are recorded and extracted; the other entries' 308 bytes
+              // are passed over.
               if(sizeOfEntry != 2)
               {
+                reader.BaseStream.Seek(308, SeekOrigin.Current);
                 continue;
               }
 
@@ -337,8 +350,8 @@ namespace PatchDownloader
           string versionString = Path.GetFileName(patch);
           if (File.Exists(string.Format("{0}\\Fiesta.bin", patch)))
           {
-            // File.Copy without overwrite throws if Bins already holds this version's copy.
-            File.Copy(string.Format("{0}\\Fiesta.bin", patch), string.Format("{0}\\Bins\\Fiesta.{1}.bin", this.tbDownloadDirectory.Text, versionString));
+            // A copy already in Bins from an earlier run is replaced.
+            File.Copy(string.Format("{0}\\Fiesta.bin", patch), string.Format("{0}\\Bins\\Fiesta.{1}.bin", this.tbDownloadDirectory.Text, versionString), true);
           }
         }
       }
@@ -378,6 +391,7 @@ namespace PatchDownloader
                 string output = process.StandardOutput.ReadToEnd();
 
                 process.WaitForExit();
+                process.Dispose();
 
                 logFile.WriteLine(string.Format("Output for {0}", versionString));
                 logFile.WriteLine(output);

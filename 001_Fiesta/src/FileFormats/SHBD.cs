@@ -71,7 +71,10 @@ namespace Fiesta.FileFormats
 
         public SHBD Import(string path, ImageFormat imageFormat, bool generateHeader = true)
         {
-            return Import(System.Drawing.Image.FromFile(path), imageFormat, generateHeader);
+            using (Image image = System.Drawing.Image.FromFile(path))
+            {
+                return Import(image, imageFormat, generateHeader);
+            }
         }
 
         public SHBD Import(Image image, ImageFormat imageFormat, bool generateHeader = true)
@@ -123,8 +126,10 @@ namespace Fiesta.FileFormats
 
         public void Export(string path, ImageFormat imageFormat)
         {
-            Bitmap bitmap = Export();
-            bitmap.Save(path, imageFormat);
+            using (Bitmap bitmap = Export())
+            {
+                bitmap.Save(path, imageFormat);
+            }
         }
     }
 }

@@ -99,6 +99,8 @@ namespace Fiesta.Worlds
 
                 // A fresh list is assigned rather than clearing the one that was just enumerated.
                 _worldConnections = new List<WorldConnection>();
+                // The next Load adds the configured worlds again.
+                Worlds.Clear();
 
                 _hasLoaded = false;
                 _hasStarted = false;

@@ -45,7 +45,7 @@ namespace Villain.Databases
         /// <summary>
         /// Disposes of this instance, closing the SQL connection as well.
         /// </summary>
-        public void Dispose() => _sqlConnection.Dispose();
+        public void Dispose() => _sqlConnection?.Dispose();
 
         /// <summary>
         /// Generates a connection string given the host, database, username, and password parameters.
@@ -72,10 +72,10 @@ namespace Villain.Databases
                 ps = $" Password={password};";
             }
 
-            // Trusted_Connection=True is always included, and credentials follow when given. For
-            // example, ("db", "app", "u", null) gives "Server=db; Database=app;
-            // Trusted_Connection=True; User Id=u;".
-            return $"Server={host}; Database={database}; Trusted_Connection=True;" + us + ps;
+            // Trusted_Connection=True is included only without a username, as the server ignores
+            // the credentials with it. For example, ("db", "app", "u", null) gives "Server=db;
+            // Database=app; User Id=u;".
+            return $"Server={host}; Database={database};" + (string.IsNullOrEmpty(username) ? " Trusted_Connection=True;" : "") + us + ps;
         }
 
         void StateChange(object sender, StateChangeEventArgs e) => OnStateChange?.Invoke(e.CurrentState);

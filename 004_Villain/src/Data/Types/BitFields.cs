@@ -19,7 +19,8 @@ namespace Villain.Data.Types
 
         public BitFields(T value)
         {
-            _value = Convert.ToUInt64(value);
+            // A signed value keeps its bits; the sign-extended bits above T's width are never read.
+            _value = value is ulong unsignedValue ? unsignedValue : unchecked((ulong)Convert.ToInt64(value));
             SetupInitialPosition(typeof(T));
         }
 
@@ -97,7 +98,7 @@ namespace Villain.Data.Types
         {
             var mask = GetMask(length);
             _position += length;
-            return Convert.ToSByte((_value & mask) >> _remainingLength);
+            return unchecked((sbyte)((_value & mask) >> _remainingLength));
         }
 
         public ushort ReadUInt16(int length = 16)
@@ -111,7 +112,7 @@ namespace Villain.Data.Types
         {
             var mask = GetMask(length);
             _position += length;
-            return Convert.ToInt16((_value & mask) >> _remainingLength);
+            return unchecked((short)((_value & mask) >> _remainingLength));
         }
 
         public uint ReadUInt32(int length = 32)
@@ -125,7 +126,7 @@ namespace Villain.Data.Types
         {
             var mask = GetMask(length);
             _position += length;
-            return Convert.ToInt32((_value & mask) >> _remainingLength);
+            return unchecked((int)((_value & mask) >> _remainingLength));
         }
 
         public ulong ReadUInt64(int length = 64)
@@ -139,7 +140,7 @@ namespace Villain.Data.Types
         {
             var mask = GetMask(length);
             _position += length;
-            return Convert.ToInt64((_value & mask) >> _remainingLength);
+            return unchecked((long)((_value & mask) >> _remainingLength));
         }
 
         // WRITE
@@ -174,7 +175,9 @@ namespace Villain.Data.Types
 
             // The field width comes from the runtime type of value, not from T; writing a long
             // into a BitFields<byte> needs 64 bits and overruns the start position.
-            var data = Convert.ToUInt64(value);
+            // A negative value keeps only its low length bits, so it does not spill into the fields
+            // before it.
+            var data = (value is ulong unsignedValue ? unsignedValue : unchecked((ulong)Convert.ToInt64(value))) & (ulong.MaxValue >> (64 - length));
             data <<= _remainingLength - length;
 
             var mask = ~GetMask(length);

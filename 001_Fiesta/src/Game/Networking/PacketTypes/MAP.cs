@@ -38,15 +38,9 @@ namespace Fiesta.Game.Networking.PacketTypes
         TONORMALCOORD_CMD,
 
 
-        /// <summary>
-        /// With the explicit value 1565, code 1566 has no name.
-        /// </summary>
         LINK_FAIL_CMD = 1565,
 
-        /// <summary>
-        /// Two names share 1567, so a switch on MAP cannot have a separate case for each.
-        /// </summary>
-        MULTY_LINK_CMD = 1567,
+        MULTY_LINK_CMD = 1566,
         MULTY_LINK_SELECT_REQ = 1567,
         MULTY_LINK_SELECT_ACK = 1568,
 
