@@ -29,9 +29,7 @@ namespace Fiesta.Config
             // The result is copied entry by entry into a new DatabaseInfo, because the
             // deserializer produces a plain Dictionary and not this subclass.
             var to = new DatabaseInfo();
-            var from = new Dictionary<string, Info>();
-
-            from = JSON.Deserialize<Dictionary<string, Info>>(File.ReadAllText(path));
+            var from = JSON.Deserialize<Dictionary<string, Info>>(File.ReadAllText(path));
 
             // A file that deserializes to null gives an empty DatabaseInfo instead of null.
             // Duplicate keys cannot reach Add, because the source is already a dictionary.

@@ -71,7 +71,7 @@ namespace Fiesta.FileFormats
 
         public SHBD Import(string path, ImageFormat imageFormat, bool generateHeader = true)
         {
-            using (Image image = System.Drawing.Image.FromFile(path))
+            using (Image image = Image.FromFile(path))
             {
                 return Import(image, imageFormat, generateHeader);
             }
@@ -79,7 +79,6 @@ namespace Fiesta.FileFormats
 
         public SHBD Import(Image image, ImageFormat imageFormat, bool generateHeader = true)
         {
-            SHBD shbd = this;
             using (Bitmap bitmap = new Bitmap(image))
             {
                 if (generateHeader)
@@ -103,7 +102,7 @@ namespace Fiesta.FileFormats
                     }
                 }
             }
-            return shbd;
+            return this;
         }
 
         public Bitmap Export()

@@ -51,10 +51,10 @@ namespace Fiesta.Players
                 }
                 catch (PacketHandlerException ex)
                 {
-                    PacketHandlerAttribute message = (PacketHandlerAttribute)ex.Handler.Attribute;
+                    PacketHandlerAttribute attribute = (PacketHandlerAttribute)ex.Handler.Attribute;
 
                     Console.WriteLine(ex.Message, ConsoleColor.Yellow);
-                    Console.WriteLine($"Handler For: {message.ForID}, Key: {message.Key}", ConsoleColor.Yellow);
+                    Console.WriteLine($"Handler For: {attribute.ForID}, Key: {attribute.Key}", ConsoleColor.Yellow);
                 }
             }
             else

@@ -54,10 +54,10 @@ namespace Fiesta.Worlds
                 }
                 catch (PacketHandlerException ex)
                 {
-                    PacketHandlerAttribute message = (PacketHandlerAttribute)ex.Handler.Attribute;
+                    PacketHandlerAttribute attribute = (PacketHandlerAttribute)ex.Handler.Attribute;
 
                     Console.WriteLine(ex.Message, ConsoleColor.Yellow);
-                    Console.WriteLine($"Handler For: {message.ForID}, Key: {message.Key}", ConsoleColor.Yellow);
+                    Console.WriteLine($"Handler For: {attribute.ForID}, Key: {attribute.Key}", ConsoleColor.Yellow);
                 }
             }
             else
@@ -92,9 +92,9 @@ namespace Fiesta.Worlds
                 _packetHandler.Dispose();
                 _listener.Dispose();
 
-                foreach (Client player in _worldConnections.ToArray())
+                foreach (Client client in _worldConnections.ToArray())
                 {
-                    player.Dispose();
+                    client.Dispose();
                 }
 
                 // A fresh list is assigned rather than clearing the one that was just enumerated.

@@ -108,7 +108,7 @@ namespace Fiesta.Networking.Packets
 
             // The replacement stream starts at position 0, so any later write would overwrite from
             // the start.
-            _memoryStream = new MemoryStream(encryption.Decrypt(packetData, writtenBytes, (packetData.Length - writtenBytes)));
+            _memoryStream = new MemoryStream(encryption.Encrypt(packetData, writtenBytes, packetData.Length - writtenBytes));
             BinaryWriter = new BinaryWriter(_memoryStream);
         }
 

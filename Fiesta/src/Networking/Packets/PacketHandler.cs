@@ -46,9 +46,9 @@ namespace Fiesta.Networking.Packets
         {
             // The keys are boxed values, and a boxed ushort only equals another boxed ushort.
             // Handlers must therefore be registered under ushort keys.
-            if (_handlers.ContainsKey((object)packet.Type))
+            if (_handlers.ContainsKey(packet.Type))
             {
-                Action callback = GetCallback(_handlers[(object)packet.Type], client, packet);
+                Action callback = GetCallback(_handlers[packet.Type], client, packet);
 
                 _packetWorker.Enqueue(callback);
 
@@ -70,9 +70,7 @@ namespace Fiesta.Networking.Packets
                 {
                     try
                     {
-                        object[] parameters = { client, packet };
-
-                        methodInfo.Invoke(null, parameters);
+                        methodInfo.Invoke(null, new object[] { client, packet });
                     }
                     catch
                     {
