@@ -49,9 +49,9 @@ namespace Villain.Databases
         {
             foreach (var item in _databases)
             {
-                if (item.Value is SQLServer)
+                if (item.Value is SQLServer sqlServer)
                 {
-                    (item.Value as SQLServer)?.Dispose();
+                    sqlServer.Dispose();
                 }
             }
         }

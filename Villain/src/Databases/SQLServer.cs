@@ -58,24 +58,24 @@ namespace Villain.Databases
         public static string GenerateConnectionString(string host, string database, string username = null,
             string password = null)
         {
-            var us = "";
-            var ps = "";
+            var userIdPart = "";
+            var passwordPart = "";
 
             if (username != null)
             {
-                us = $" User Id={username};";
+                userIdPart = $" User Id={username};";
             }
 
 
             if (password != null)
             {
-                ps = $" Password={password};";
+                passwordPart = $" Password={password};";
             }
 
             // Trusted_Connection=True is included only without a username, as the server ignores
             // the credentials with it. For example, ("db", "app", "u", null) gives "Server=db;
             // Database=app; User Id=u;".
-            return $"Server={host}; Database={database};" + (string.IsNullOrEmpty(username) ? " Trusted_Connection=True;" : "") + us + ps;
+            return $"Server={host}; Database={database};" + (string.IsNullOrEmpty(username) ? " Trusted_Connection=True;" : "") + userIdPart + passwordPart;
         }
 
         void StateChange(object sender, StateChangeEventArgs e) => OnStateChange?.Invoke(e.CurrentState);

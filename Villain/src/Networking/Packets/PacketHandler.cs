@@ -23,10 +23,10 @@ namespace Villain.Networking.Packets
 
         private void GetHandlers()
         {
-            var enumerable = Reflector.FindMethodsByAttribute<PacketHandlerAttribute>();
-            enumerable = enumerable.Where(x => ((PacketHandlerAttribute)x.Attribute).ForID == ID);
+            var methods = Reflector.FindMethodsByAttribute<PacketHandlerAttribute>();
+            methods = methods.Where(x => ((PacketHandlerAttribute)x.Attribute).ForID == ID);
 
-            foreach (var method in enumerable)
+            foreach (var method in methods)
             {
                 var attribute = (PacketHandlerAttribute)method.Attribute;
 
