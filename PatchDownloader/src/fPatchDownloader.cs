@@ -29,22 +29,22 @@ namespace PatchDownloader
       BackgroundWorker bw = new BackgroundWorker();
       bw.WorkerReportsProgress = true;
       bw.DoWork += this.DownloadPatches;
-      bw.ProgressChanged += (doWorkSender, doWorkEventArgs) =>
+      bw.ProgressChanged += (progressSender, progressEventArgs) =>
       {
         // Reports without a state object leave the bar unchanged; every report sent here carries a
         // string.
-        if (doWorkEventArgs.UserState != null)
+        if (progressEventArgs.UserState != null)
         {
-          if (doWorkEventArgs.UserState is string)
+          if (progressEventArgs.UserState is string)
           {
-            this.lStatus.Text = (string)doWorkEventArgs.UserState;
+            this.lStatus.Text = (string)progressEventArgs.UserState;
           }
 
-          this.pbDownloading.Value = doWorkEventArgs.ProgressPercentage;
+          this.pbDownloading.Value = progressEventArgs.ProgressPercentage;
         }
       };
       // A patch list that can't be fetched or read ends the work with an error.
-      bw.RunWorkerCompleted += (doWorkSender, completedEventArgs) =>
+      bw.RunWorkerCompleted += (completedSender, completedEventArgs) =>
       {
         if (completedEventArgs.Error != null)
         {
@@ -69,16 +69,16 @@ namespace PatchDownloader
       BackgroundWorker bw = new BackgroundWorker();
       bw.WorkerReportsProgress = true;
       bw.DoWork += this.ExtractAllPatches;
-      bw.ProgressChanged += (doWorkSender, doWorkEventArgs) =>
+      bw.ProgressChanged += (progressSender, progressEventArgs) =>
       {
-        if (doWorkEventArgs.UserState != null)
+        if (progressEventArgs.UserState != null)
         {
-          if (doWorkEventArgs.UserState is string)
+          if (progressEventArgs.UserState is string)
           {
-            this.lStatus.Text = (string)doWorkEventArgs.UserState;
+            this.lStatus.Text = (string)progressEventArgs.UserState;
           }
 
-          this.pbDownloading.Value = doWorkEventArgs.ProgressPercentage;
+          this.pbDownloading.Value = progressEventArgs.ProgressPercentage;
         }
       };
       bw.RunWorkerAsync();
@@ -222,8 +222,7 @@ namespace PatchDownloader
 
         // Each package unpacks into a folder named after it without the extension, e.g.
         // 500_1013.gdp into 500_1013; CopyBins uses that folder name as the version.
-        string patchDirectory = string.Format("{0}", files[fileIdx]);
-        patchDirectory = Path.ChangeExtension(patchDirectory, null);
+        string patchDirectory = Path.ChangeExtension(files[fileIdx], null);
 
         using (FileStream fs = new FileStream(files[fileIdx], FileMode.Open))
         using (BinaryReader reader = new BinaryReader(fs))
@@ -244,11 +243,11 @@ namespace PatchDownloader
 
             for (int entryIdx = 0; entryIdx < entries; entryIdx++)
             {
-              Int64 sizeOfEntry = reader.ReadInt64();
+              Int64 entryType = reader.ReadInt64();
 
               // Only entries of type 2 are recorded and extracted; the other entries' 308 bytes
               // are passed over.
-              if(sizeOfEntry != 2)
+              if(entryType != 2)
               {
                 reader.BaseStream.Seek(308, SeekOrigin.Current);
                 continue;
@@ -256,7 +255,7 @@ namespace PatchDownloader
 
               bins.Add(entryIdx, new GDPFile()
               {
-                Type = sizeOfEntry,
+                Type = entryType,
                 ApplyLocation = Encoding.ASCII.GetString(reader.ReadBytes(264).Where(x => x > 0).ToArray()),
                 Position = reader.ReadInt64(),
                 DataLengthA = reader.ReadInt64(),
@@ -336,16 +335,16 @@ namespace PatchDownloader
     {
       // Every top-level folder is treated as an extracted patch; a Bins folder from an earlier run
       // has no Fiesta.bin and is skipped.
-      string[] bins = Directory.GetDirectories(this.tbDownloadDirectory.Text, "*", SearchOption.TopDirectoryOnly);
+      string[] patches = Directory.GetDirectories(this.tbDownloadDirectory.Text, "*", SearchOption.TopDirectoryOnly);
 
       if (!Directory.Exists(string.Format("{0}\\Bins", this.tbDownloadDirectory.Text)))
       {
         Directory.CreateDirectory(string.Format("{0}\\Bins", this.tbDownloadDirectory.Text));
       }
 
-      if (bins.Length > 0)
+      if (patches.Length > 0)
       {
-        foreach (string patch in bins)
+        foreach (string patch in patches)
         {
           string versionString = Path.GetFileName(patch);
           if (File.Exists(string.Format("{0}\\Fiesta.bin", patch)))
